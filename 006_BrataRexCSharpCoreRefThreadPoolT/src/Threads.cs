@@ -35,9 +35,10 @@ namespace BrataRex.CSharpCoreRef.ThreadPoolTest
             {
                 Console.WriteLine(c);
                 a = b;
-                // c is 0 only on the first pass, so this seeds b with 1 to start the sums.
+                // c is 0 only on the first pass, so this seeds a with 1, the number before 0, and
+                // the first sum gives the sequence's first 1.
                 if (c == 0)
-                    b = 1;
+                    a = 1;
                 else
                     b = c;
 
