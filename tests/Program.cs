@@ -15,20 +15,10 @@ namespace Tests
     class Program
     {
         readonly Assembly assembly;
-        readonly Thread thread;
+        Thread thread;
         Exception failure;
 
-        Program(string name)
-        {
-            assembly = Assembly.Load(name);
-            thread = new Thread(() =>
-            {
-                try { Main(); }
-                catch (Exception e) { failure = e; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-        }
+        Program(string name) => assembly = Assembly.Load(name);
 
         void Main()
         {
@@ -54,6 +44,13 @@ namespace Tests
         public static Program Start(string name)
         {
             var program = new Program(name);
+            program.thread = new Thread(() =>
+            {
+                try { program.Main(); }
+                catch (Exception e) { program.failure = e; }
+            });
+            program.thread.SetApartmentState(ApartmentState.STA);
+            program.thread.IsBackground = true;
             program.thread.Start();
             return program;
         }
