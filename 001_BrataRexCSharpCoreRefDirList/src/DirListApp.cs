@@ -13,13 +13,21 @@ namespace BrataRex.CSharpCoreRef.DirList
             {
                 Console.WriteLine("Enter directory path, or <return> to quit.");
 
-                path = Console.ReadLine();
-                // An empty line skips the listing and ends the loop below.
+                path = Console.ReadLine() ?? "";
+                // An empty line, or the end of input read as one, skips the listing and ends the
+                // loop below.
                 if (path.Length != 0)
                 {
-                    DirectoryInfo info = new DirectoryInfo(path);
+                    try
+                    {
+                        DirectoryInfo info = new DirectoryInfo(path);
 
-                    DisplayDirectoryInfo(info);
+                        DisplayDirectoryInfo(info);
+                    }
+                    catch (ArgumentException e)
+                    {
+                        Console.WriteLine(e);
+                    }
                 }
             } while (path.Length > 0);
         }

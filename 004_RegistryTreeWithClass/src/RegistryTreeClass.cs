@@ -89,6 +89,8 @@ namespace RegistryTreeWithClass
 				TreeNode tnNew = new TreeNode(rn, 0, 1);
 				tn.Nodes.Add(tnNew);
 			}
+			if(rks != rk)
+				rks.Close();
 		}
 	}
 }
