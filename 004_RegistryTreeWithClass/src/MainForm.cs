@@ -43,7 +43,7 @@ namespace RegistryTreeWithClass
 			this.ClientSize = new System.Drawing.Size(292, 273);
 			this.Name = "MainForm";
 			this.Text = "Registry with class";
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.MainForm_Load);
 		}
 		[STAThread]
 		static void Main() 
@@ -51,7 +51,7 @@ namespace RegistryTreeWithClass
 			// STAThread above is required by Windows Forms controls.
 			Application.Run(new MainForm());
 		}
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void MainForm_Load(object sender, System.EventArgs e)
 		{
 		}
 	}

@@ -33,19 +33,19 @@ namespace RegistryTreeWithClass
 		public void RootNodes()
 		{
 			this.BeginUpdate();
-			TreeNode chrRoot = new TreeNode("HKEY_CLASSES_ROOT", 0, 1);
-			this.Nodes.Add(chrRoot);
-			this.AddBranch(chrRoot);
-			TreeNode curRoot = new TreeNode("HKEY_CURRENT_USER", 0, 1);
-			this.Nodes.Add(curRoot);
-			this.AddBranch(curRoot);
-			TreeNode locRoot = new TreeNode("HKEY_LOCAL_MACHINE", 0, 1);
-			this.Nodes.Add(locRoot);
-			this.AddBranch(locRoot);
-			TreeNode rotUsers = new TreeNode("HKEY_USERS", 0, 1);
-			this.Nodes.Add(rotUsers);
-			this.AddBranch(rotUsers);
-			this.SelectedNode = locRoot;
+			TreeNode classesRoot = new TreeNode("HKEY_CLASSES_ROOT", 0, 1);
+			this.Nodes.Add(classesRoot);
+			this.AddBranch(classesRoot);
+			TreeNode currentUserRoot = new TreeNode("HKEY_CURRENT_USER", 0, 1);
+			this.Nodes.Add(currentUserRoot);
+			this.AddBranch(currentUserRoot);
+			TreeNode localMachineRoot = new TreeNode("HKEY_LOCAL_MACHINE", 0, 1);
+			this.Nodes.Add(localMachineRoot);
+			this.AddBranch(localMachineRoot);
+			TreeNode usersRoot = new TreeNode("HKEY_USERS", 0, 1);
+			this.Nodes.Add(usersRoot);
+			this.AddBranch(usersRoot);
+			this.SelectedNode = localMachineRoot;
 			this.EndUpdate();
 		}
 		public void AddBranch(TreeNode tn)
