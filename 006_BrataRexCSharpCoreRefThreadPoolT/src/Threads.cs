@@ -68,11 +68,10 @@ namespace BrataRex.CSharpCoreRef.ThreadPoolTest
         private static void SimpleThread()
         {
             Calculate calc = new Calculate(2);
-            Thread t2 = new Thread(new ThreadStart(calc.Circumference));
+            Thread thread = new Thread(new ThreadStart(calc.Circumference));
             // Join makes Result readable only after Circumference has written it.
-            t2.Start(); t2.Join();
+            thread.Start(); thread.Join();
             Console.WriteLine("{0}", calc.Result);
-            return;
         }
     }
 }
