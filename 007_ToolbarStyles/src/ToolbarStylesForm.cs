@@ -16,7 +16,7 @@ public class ToolbarStylesForm : Form
     /// </summary>
     private ToolBar tbMain;
     private MainMenu mainMenu1;
-    private MenuItem menuItem1;
+    private MenuItem mnuStyles;
     private MenuItem mnuAppearanceNormal;
     private MenuItem mnuAppearanceFlat;
     private MenuItem mnuTextAlignUnderneath;
@@ -71,7 +71,7 @@ public class ToolbarStylesForm : Form
     {
         tbMain = new ToolBar();
         mainMenu1 = new MainMenu();
-        menuItem1 = new MenuItem();
+        mnuStyles = new MenuItem();
         mnuAppearanceNormal = new MenuItem();
         mnuAppearanceFlat = new MenuItem();
         mnuTextAlignUnderneath = new MenuItem();
@@ -86,16 +86,16 @@ public class ToolbarStylesForm : Form
         tbMain.Size = new Size(292, 39);
         tbMain.TabIndex = 0;
         
-        mainMenu1.MenuItems.AddRange(new MenuItem[] { menuItem1 });
+        mainMenu1.MenuItems.AddRange(new MenuItem[] { mnuStyles });
         
-        menuItem1.Index = 0;
-        menuItem1.MenuItems.AddRange(new MenuItem[] { 
+        mnuStyles.Index = 0;
+        mnuStyles.MenuItems.AddRange(new MenuItem[] { 
                                      mnuAppearanceNormal,
                                      mnuAppearanceFlat,
                                      mnuDivider,
                                      mnuTextAlignUnderneath,
                                      mnuTextAlignRight});
-        menuItem1.Text = "Styles";
+        mnuStyles.Text = "Styles";
         
         mnuAppearanceNormal.Index = 0;
         mnuAppearanceNormal.Text = "Normal";
