@@ -23,7 +23,7 @@ namespace MessageBoxes
       // Show a message box with a title bar text.
       MessageBox.Show("A simple message box", "MessageBox demo");
     
-      // Show a message box with title bar text and 3 buttonns.
+      // Show a message box with title bar text and 3 buttons.
       DialogResult result=MessageBox.Show("A message box with 3 buttons",
           "MessageBox demo",
           MessageBoxButtons.YesNoCancel);

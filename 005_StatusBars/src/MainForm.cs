@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Resources;
-
-using System.Drawing.Text;
 
 namespace StatusBars
 {
