@@ -29,13 +29,13 @@ namespace BrataRex.CSharpCoreRef.ElementHashtable
 			// prints "Sodium"
 
 			// enumerate the dictionary entries to get the keys and the values
-			foreach (DictionaryEntry iDict in elements)
+			foreach (DictionaryEntry entry in elements)
 			{
 				// prints each element's key and value as a key-value pair
-				string key = (string) iDict.Key;
+				string key = (string) entry.Key;
 				// Element is a struct stored as object, so this cast unboxes a copy; changing e
 				// here leaves the entry in the table unchanged.
-				Element e =  (Element) iDict.Value;
+				Element e =  (Element) entry.Value;
 
 				// Hashtable enumeration order follows hashing, not insertion, so these lines need
 				// not come out as Na, Pb, Au.
